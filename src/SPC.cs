@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Security;
+using Microsoft.Win32.SafeHandles;
+using System.IO.Ports;
+
+namespace NorlaTro
+{
+    static class SPC
+    {
+        [DllImport("advapi32.dll", EntryPoint = "RegCloseKey", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
+        private static extern int RegCloseKey(int hKey);
+        [DllImport("advapi32.dll", EntryPoint = "RegOpenKeyA", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
+        private static extern int RegOpenKey(uint hKey, string lpSubKey, ref int phkResult);
+        [DllImport("advapi32.dll", EntryPoint = "RegEnumValueA", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
+        private static extern int RegEnumValue(int hKey, int dwIndex, [MarshalAs( UnmanagedType.VBByRefStr )]ref string lpValueName, ref int lpcbValueName, int lpReserved, int lpType, [MarshalAs( UnmanagedType.VBByRefStr )]ref string lpData, ref int lpcbData);
+
+        /// <summary>
+        /// Reads port names from the SERIALCOMM registry map. Never returns null; any failure gives
+        /// an empty array.
+        /// </summary>
+        public static string[] GetSerialPortNames()
+        {
+            string[] GetSerialPortNames = null;
+
+            List<String> availablePorts = new List<string>();
+
+            int hKey = -2147483646;
+            int phkResult = -1;
+            int num = RegOpenKey((uint)hKey, "Hardware\\DEVICEMAP\\SERIALCOMM", ref phkResult);
+            try
+            {
+                if (num == 0)
+                {
+                    int num2 = 0;
+                    const int MAX_PATH = 0xff;
+                    const int ERROR_NO_MORE_ITEMS = 259;
+                    // RegEnumValueA writes into these strings, so they are pre-sized to MAX_PATH
+                    // characters and that capacity is passed as the size.
+                    string text = "".PadRight(MAX_PATH, ' ');
+                    int num3 = MAX_PATH;
+                    int lpcbData = MAX_PATH;
+                    string text2 = "".PadRight(MAX_PATH, ' ');
+                    while (RegEnumValue(phkResult, num2, ref text, ref num3, 0, 0, ref text2, ref lpcbData) != ERROR_NO_MORE_ITEMS)
+                    {
+                        // Only values whose name contains "VCP" or "Serial" are kept.
+                        if (lpcbData > 0 && (text.Contains("VCP") || text.Contains("Serial")))
+                        {
+                            // The data size can include the terminator. For example, "COM3" plus
+                            // NUL gives 5, which is trimmed to 4.
+                            if (text2[lpcbData - 1] == '\0')
+                            {
+                                lpcbData--;
+                            }
+                            availablePorts.Add(text2.Substring(0, lpcbData));
+                        }
+                        num2++;
+                        // The call overwrites the size arguments, so they are reset before the
+                        // next index.
+                        text = "".PadRight(MAX_PATH, ' ');
+                        num3 = MAX_PATH;
+                        lpcbData = MAX_PATH;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                // The key is closed only when RegOpenKey succeeded.
+                if (num == 0)
+                {
+                    RegCloseKey(phkResult);
+                }
+            }
+
+            if (availablePorts.Count == 0)
+            {
+                GetSerialPortNames = new string[0];
+            }
+            else
+            {
+                GetSerialPortNames = availablePorts.ToArray();
+            }
+
+            return GetSerialPortNames;
+        }
+
+    }
+}
