@@ -52,8 +52,15 @@ namespace NorlaTro
             {
 
                 // Runs before the log folder is first created, so ErrLog made under the startup
-                // path inherits this user's access; the result is ignored.
-                SetAccess(Environment.UserName, Application.StartupPath);
+                // path inherits this user's access; the result is ignored. Mono has no ACLs and
+                // throws PlatformNotSupportedException, and the start goes on without them.
+                try
+                {
+                    SetAccess(Environment.UserName, Application.StartupPath);
+                }
+                catch (PlatformNotSupportedException)
+                {
+                }
 
                 Application.EnableVisualStyles();
 
