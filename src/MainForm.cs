@@ -69,7 +69,11 @@ namespace NorlaTro
             conn.sp_connected_event += (s, args) => Program.dev_connected = true;
             conn.bt_click_event += bt_connect;
             conn.update_click_event += update_driver;
-            conn.ShowDialog(this);
+            if (conn.ShowDialog(this) == DialogResult.Abort)
+            {
+                Close();
+                return;
+            }
             show_conn_state();
         }
 
@@ -264,7 +268,9 @@ namespace NorlaTro
 
         /// <summary>
         /// Downloads the driver installer into the current directory, starts it and closes the
-        /// program, since the PC needs a restart; SP_Conn deletes the file on the next start.
+        /// program, since the PC needs a restart; SP_Conn deletes the file on the next start. The
+        /// dialog closes with Abort and the main window then closes, so the program ends from its
+        /// own message loop.
         /// </summary>
         private void update_driver(object sender, EventArgs e)
         {
@@ -283,7 +289,7 @@ namespace NorlaTro
                 new NewMessageBox("Failed to download the driver update", "Warning", false).ShowDialog();
                 return;
             }
-            Application.Exit();
+            ((Form)sender).DialogResult = DialogResult.Abort;
         }
         #endregion
 

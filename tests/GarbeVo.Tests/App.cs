@@ -222,7 +222,7 @@ namespace NorlaTro.Tests
 
         public void Dispose()
         {
-            if (ui != null && ui.IsAlive && Program.mainform != null)
+            if (ui != null && ui.IsAlive && Program.mainform.IsHandleCreated)
             {
                 Program.mainform.BeginInvoke(new MethodInvoker(Application.Exit));
                 ui.Join(10000);
