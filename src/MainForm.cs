@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -359,8 +360,12 @@ namespace NorlaTro
         {
             if (string.IsNullOrEmpty(upgrade_file))
             {
-                new ReaderUpdate().ShowDialog(this);
-                show_conn_state();
+                // Shown without blocking: Mono disables the owner of a modal dialog, and the
+                // dialog could then not click this button to install.
+                if (!Application.OpenForms.OfType<ReaderUpdate>().Any())
+                {
+                    new ReaderUpdate().Show(this);
+                }
                 return;
             }
 

@@ -85,7 +85,7 @@ namespace NorlaTro.Tests
 
         private static Process run(string file, string args)
         {
-            ProcessStartInfo info = new ProcessStartInfo(file, args) { WorkingDirectory = Root, UseShellExecute = false, RedirectStandardOutput = true };
+            ProcessStartInfo info = new ProcessStartInfo(file, args) { WorkingDirectory = Root, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             return Process.Start(info);
         }
 
