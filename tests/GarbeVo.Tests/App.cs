@@ -158,7 +158,7 @@ namespace NorlaTro.Tests
                 {
                     all<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file_name;
                 }
-                all<Button>(dialog).First(b => new[] { "&Save", "&Open", "OK" }.Contains(b.Text)).PerformClick();
+                all<Button>(dialog).First(b => new[] { "Save", "Open", "OK" }.Contains(b.Text.Replace("&", ""))).PerformClick();
                 return true;
             });
         }

@@ -55,6 +55,7 @@ namespace NorlaTro.Tests
                 Assert.Equal("Offline", text(main, "LB_CONN"));
                 Assert.False(enabled(main, "BTN_DOWNLOAD"));
                 Assert.False(enabled(main, "BTN_UPLOAD"));
+                Assert.False(enabled(main, "BTN_SAVE") || enabled(main, "BTN_DELETE") || enabled(main, "BTN_CLEAR"));
                 Assert.True(enabled(main, "BTN_RESTORE"));
                 Assert.True(enabled(main, "BTN_SETUP"));
             }
