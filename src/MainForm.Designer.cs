@@ -60,6 +60,9 @@ namespace NorlaTro
             this.COL_UF3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.COL_UF4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.COL_TAG = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.COL_TIME = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.COL_PATH = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.COL_TYPE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.DGV_TAGS)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGV_TRANSACTIONS)).BeginInit();
             this.GB_NLIS.SuspendLayout();
@@ -392,6 +395,11 @@ namespace NorlaTro
             // DGV_TRANSACTIONS
             // 
             this.DGV_TRANSACTIONS.AllowUserToAddRows = false;
+            this.DGV_TRANSACTIONS.AutoGenerateColumns = false;
+            this.DGV_TRANSACTIONS.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.COL_TIME,
+            this.COL_PATH,
+            this.COL_TYPE});
             this.DGV_TRANSACTIONS.Location = new System.Drawing.Point(705, 438);
             this.DGV_TRANSACTIONS.Name = "DGV_TRANSACTIONS";
             this.DGV_TRANSACTIONS.ReadOnly = true;
@@ -467,6 +475,30 @@ namespace NorlaTro
             this.COL_TAG.Name = "COL_TAG";
             this.COL_TAG.ReadOnly = true;
             this.COL_TAG.Width = 130;
+            // 
+            // COL_TIME
+            // 
+            this.COL_TIME.DataPropertyName = "_Time";
+            this.COL_TIME.HeaderText = "Time";
+            this.COL_TIME.Name = "COL_TIME";
+            this.COL_TIME.ReadOnly = true;
+            this.COL_TIME.Width = 130;
+            // 
+            // COL_PATH
+            // 
+            this.COL_PATH.DataPropertyName = "_Path";
+            this.COL_PATH.HeaderText = "Path";
+            this.COL_PATH.Name = "COL_PATH";
+            this.COL_PATH.ReadOnly = true;
+            this.COL_PATH.Width = 200;
+            // 
+            // COL_TYPE
+            // 
+            this.COL_TYPE.DataPropertyName = "_Type";
+            this.COL_TYPE.HeaderText = "Type";
+            this.COL_TYPE.Name = "COL_TYPE";
+            this.COL_TYPE.ReadOnly = true;
+            this.COL_TYPE.Width = 90;
             // 
             // MainForm
             // 
@@ -547,5 +579,8 @@ namespace NorlaTro
         private System.Windows.Forms.DataGridViewTextBoxColumn COL_UF3;
         private System.Windows.Forms.DataGridViewTextBoxColumn COL_UF4;
         private System.Windows.Forms.DataGridViewTextBoxColumn COL_TAG;
+        private System.Windows.Forms.DataGridViewTextBoxColumn COL_TIME;
+        private System.Windows.Forms.DataGridViewTextBoxColumn COL_PATH;
+        private System.Windows.Forms.DataGridViewTextBoxColumn COL_TYPE;
     }
 }
