@@ -519,15 +519,13 @@ namespace NorlaTro
         /// </summary>
         private void BTN_SAVE_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dialog = new SaveFileDialog();
-            dialog.Filter = "CSV files (*.csv)|*.csv";
-            dialog.InitialDirectory = Program.readerupdate_savepath;
-            if (dialog.ShowDialog(this) != DialogResult.OK)
+            string file = ask_file(new SaveFileDialog(), "CSV files (*.csv)|*.csv", string.Empty);
+            if (file == null)
             {
                 return;
             }
 
-            using (StreamWriter sw = new StreamWriter(dialog.FileName))
+            using (StreamWriter sw = new StreamWriter(file))
             {
                 foreach (DataGridViewRow row in DGV_TAGS.Rows)
                 {
@@ -535,20 +533,17 @@ namespace NorlaTro
                     sw.WriteLine(string.Join(",", tag.Session_ID, tag.Tag_NO, tag.Date_Time, tag.UF1, tag.UF2, tag.UF3, tag.UF4));
                 }
             }
-            Record_Last_Path(Path.GetDirectoryName(dialog.FileName));
         }
 
         private void BTN_RESTORE_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = "CSV files (*.csv)|*.csv";
-            dialog.InitialDirectory = Program.readerupdate_savepath;
-            if (dialog.ShowDialog(this) != DialogResult.OK)
+            string file = ask_file(new OpenFileDialog(), "CSV files (*.csv)|*.csv", string.Empty);
+            if (file == null)
             {
                 return;
             }
 
-            foreach (string line in File.ReadAllLines(dialog.FileName))
+            foreach (string line in File.ReadAllLines(file))
             {
                 string[] fields = line.Split(',');
                 add_row(fields[0], string.Empty, DateTime.ParseExact(fields[2], "yyyyMMddHHmmss", CultureInfo.InvariantCulture), fields[3], fields[4], fields[5], fields[6], fields[1]);
@@ -590,6 +585,23 @@ namespace NorlaTro
             }
         }
 
+        /// <summary>
+        /// Asks for a file, opening at the last path and keeping the chosen folder as the last
+        /// path; null when the user cancels.
+        /// </summary>
+        private string ask_file(FileDialog dialog, string filter, string file_name)
+        {
+            dialog.Filter = filter;
+            dialog.InitialDirectory = Program.readerupdate_savepath;
+            dialog.FileName = file_name;
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return null;
+            }
+            Record_Last_Path(Path.GetDirectoryName(dialog.FileName));
+            return dialog.FileName;
+        }
+
         private List<DataGridViewRow> checked_rows()
         {
             List<DataGridViewRow> rows = new List<DataGridViewRow>();
@@ -620,11 +632,8 @@ namespace NorlaTro
                 return;
             }
 
-            SaveFileDialog dialog = new SaveFileDialog();
-            dialog.Filter = "XML files (*.xml)|*.xml";
-            dialog.InitialDirectory = Program.readerupdate_savepath;
-            dialog.FileName = type + ".xml";
-            if (dialog.ShowDialog(this) != DialogResult.OK)
+            string file = ask_file(new SaveFileDialog(), "XML files (*.xml)|*.xml", type + ".xml");
+            if (file == null)
             {
                 return;
             }
@@ -633,7 +642,6 @@ namespace NorlaTro
             Program.password = TB_PASSWORD.Text;
             Program.email = TB_EMAIL.Text;
             Program.pic_code = TB_PIC.Text;
-            string file = dialog.FileName;
             switch (type)
             {
                 case NLIS_TYPE.P2P:
@@ -658,7 +666,6 @@ namespace NorlaTro
                     break;
             }
             transactions.Add(new Transaction(DateTime.Now.ToString(Program.time_format, CultureInfo.InvariantCulture), file, type));
-            Record_Last_Path(Path.GetDirectoryName(file));
         }
         #endregion
     }

@@ -97,6 +97,7 @@ namespace NorlaTro.Tests
             Program.mainform = null;
             ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
             wait_until(() => Program.mainform != null && Program.mainform.IsHandleCreated);
             return this;
@@ -138,11 +139,15 @@ namespace NorlaTro.Tests
         }
 
         /// <summary>
-        /// The message box that shows text, answered with the named button.
+        /// The message box that shows text, answered with the named button; it returns once the
+        /// box has closed, since Mono's outer message loop misses a close that comes while a
+        /// modal one is ending.
         /// </summary>
         public static void answer(string text_part, string button = "BTN_OK_MESSAGEBOXFORM")
         {
-            click(form<NewMessageBox>(f => text(f, "LB_TEXT").Contains(text_part)), button);
+            NewMessageBox box = form<NewMessageBox>(f => text(f, "LB_TEXT").Contains(text_part));
+            click(box, button);
+            wait_until(() => box.IsDisposed || !box.Visible);
         }
 
         /// <summary>
@@ -224,7 +229,7 @@ namespace NorlaTro.Tests
         {
             if (ui != null && ui.IsAlive && Program.mainform.IsHandleCreated)
             {
-                Program.mainform.BeginInvoke(new MethodInvoker(Application.Exit));
+                Program.mainform.BeginInvoke(new MethodInvoker(Program.mainform.Close));
                 ui.Join(10000);
             }
             foreach (Process p in new[] { reader, web })

@@ -36,6 +36,8 @@ namespace NorlaTro.Tests
                 ReaderUpdate update = open_update(app.start_connected());
 
                 Assert.Equal(new[] { "RF:RF100_R01A03.enc" }, offered(update));
+                click(update, "BTN_DL_LATER");
+                wait_until(() => !update.Visible);
             }
         }
 
@@ -53,6 +55,7 @@ namespace NorlaTro.Tests
                 click(update, "BTN_DL_ONLY");
                 choose_file(null);
                 answer("download successfully");
+                wait_until(() => !update.Visible);
 
                 Assert.Equal(new[] { "G100_R00A09V06.enc", "YH_M1-V0203.bin" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f).ToArray());
                 Assert.Contains("LastPath=" + folder, File.ReadAllText(app.ini_path));
@@ -72,6 +75,7 @@ namespace NorlaTro.Tests
                 click(update, "BTN_DL_INSTALL");
                 choose_file(null);
                 answer("update successfully");
+                wait_until(() => !update.Visible);
 
                 Assert.Equal(UPGRADE_RESULT.SUCCESS, main.upgrade_result);
                 string version = string.Empty;
