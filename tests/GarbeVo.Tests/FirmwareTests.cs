@@ -26,6 +26,23 @@ namespace NorlaTro.Tests
             on(update, () => items.All(i => { control<CheckedListBox>(update, "CHECKLB_TIPS").SetItemChecked(i, true); return true; }));
         }
 
+        /// <summary>
+        /// Installs the first file offered, saved to the working folder, and answers the message
+        /// that ends it.
+        /// </summary>
+        private static MainForm install_first(App app, string message)
+        {
+            new Ini(app.ini_path).WriteValue("Settings", "LastPath", app.Dir);
+            MainForm main = app.start_connected();
+            ReaderUpdate update = open_update(main);
+            check(update, 0);
+            click(update, "BTN_DL_INSTALL");
+            choose_file(null);
+            answer(message);
+            wait_until(() => !update.Visible);
+            return main;
+        }
+
         [Fact]
         public void the_check_offers_only_files_newer_than_the_readers_versions()
         {
@@ -67,15 +84,7 @@ namespace NorlaTro.Tests
         {
             using (App app = new App().with_reader(115200).with_website())
             {
-                new Ini(app.ini_path).WriteValue("Settings", "LastPath", app.Dir);
-                MainForm main = app.start_connected();
-                ReaderUpdate update = open_update(main);
-
-                check(update, 0);
-                click(update, "BTN_DL_INSTALL");
-                choose_file(null);
-                answer("update successfully");
-                wait_until(() => !update.Visible);
+                MainForm main = install_first(app, "update successfully");
 
                 Assert.Equal(UPGRADE_RESULT.SUCCESS, main.upgrade_result);
                 string version = string.Empty;
@@ -93,17 +102,9 @@ namespace NorlaTro.Tests
                 Directory.CreateDirectory(Path.Combine(site, "G100", "MAINBOARD"));
                 File.WriteAllBytes(Path.Combine(site, "G100", "MAINBOARD", "G100_R00A09V07.enc"), new byte[0]);
                 app.with_website(site);
-                new Ini(app.ini_path).WriteValue("Settings", "LastPath", app.Dir);
-                MainForm main = app.start_connected();
-                ReaderUpdate update = open_update(main);
-
-                check(update, 0);
-                click(update, "BTN_DL_INSTALL");
-                choose_file(null);
-                answer("Failed to update Mainboard firmware");
+                MainForm main = install_first(app, "Failed to update Mainboard firmware");
 
                 Assert.Equal(UPGRADE_RESULT.FAIL, main.upgrade_result);
-                wait_until(() => !update.Visible);
             }
         }
     }
