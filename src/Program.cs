@@ -53,12 +53,16 @@ namespace NorlaTro
 
                 // Runs before the log folder is first created, so ErrLog made under the startup
                 // path inherits this user's access; the result is ignored. Mono has no ACLs and
-                // throws PlatformNotSupportedException, and the start goes on without them.
+                // throws PlatformNotSupportedException, a standard user may not change the folder's
+                // rights, and either way the start goes on without them.
                 try
                 {
                     SetAccess(Environment.UserName, Application.StartupPath);
                 }
                 catch (PlatformNotSupportedException)
+                {
+                }
+                catch (UnauthorizedAccessException)
                 {
                 }
 
@@ -101,14 +105,15 @@ namespace NorlaTro
 
         static void writeLog(string str)
         {
-            // The relative path resolves against the current working directory, which need not be
-            // the startup folder.
-            if (!Directory.Exists("ErrLog"))
+            // The log goes under the startup folder, whose access SetAccess opened, whatever the
+            // current working directory.
+            string folder = Path.Combine(Application.StartupPath, "ErrLog");
+            if (!Directory.Exists(folder))
             {
-                Directory.CreateDirectory("ErrLog");
+                Directory.CreateDirectory(folder);
             }
             // true appends, so the log keeps growing across runs.
-            using (StreamWriter sw = new StreamWriter(@"ErrLog\ErrLog.txt", true))
+            using (StreamWriter sw = new StreamWriter(Path.Combine(folder, "ErrLog.txt"), true))
             {
                 sw.WriteLine(DateTime.Now.ToString() + "---------------------------Exception Start------------------------------");
                 sw.WriteLine(str);
