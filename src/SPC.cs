@@ -10,11 +10,11 @@ namespace NorlaTro
     static class SPC
     {
         [DllImport("advapi32.dll", EntryPoint = "RegCloseKey", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern int RegCloseKey(int hKey);
+        private static extern int RegCloseKey(IntPtr hKey);
         [DllImport("advapi32.dll", EntryPoint = "RegOpenKeyA", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern int RegOpenKey(uint hKey, string lpSubKey, ref int phkResult);
+        private static extern int RegOpenKey(IntPtr hKey, string lpSubKey, ref IntPtr phkResult);
         [DllImport("advapi32.dll", EntryPoint = "RegEnumValueA", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern int RegEnumValue(int hKey, int dwIndex, [MarshalAs( UnmanagedType.VBByRefStr )]ref string lpValueName, ref int lpcbValueName, int lpReserved, int lpType, [MarshalAs( UnmanagedType.VBByRefStr )]ref string lpData, ref int lpcbData);
+        private static extern int RegEnumValue(IntPtr hKey, int dwIndex, [MarshalAs( UnmanagedType.VBByRefStr )]ref string lpValueName, ref int lpcbValueName, IntPtr lpReserved, IntPtr lpType, [MarshalAs( UnmanagedType.VBByRefStr )]ref string lpData, ref int lpcbData);
 
         /// <summary>
         /// Reads port names from the SERIALCOMM registry map. Never returns null; any failure gives
@@ -26,9 +26,11 @@ namespace NorlaTro
 
             List<String> availablePorts = new List<string>();
 
-            int hKey = -2147483646;
-            int phkResult = -1;
-            int num = RegOpenKey((uint)hKey, "Hardware\\DEVICEMAP\\SERIALCOMM", ref phkResult);
+            // Handles are pointer-sized; IntPtr(int) sign-extends HKEY_LOCAL_MACHINE as Windows
+            // defines it.
+            IntPtr hKey = new IntPtr(-2147483646);
+            IntPtr phkResult = new IntPtr(-1);
+            int num = RegOpenKey(hKey, "Hardware\\DEVICEMAP\\SERIALCOMM", ref phkResult);
             try
             {
                 if (num == 0)
@@ -42,7 +44,7 @@ namespace NorlaTro
                     int num3 = MAX_PATH;
                     int lpcbData = MAX_PATH;
                     string text2 = "".PadRight(MAX_PATH, ' ');
-                    while (RegEnumValue(phkResult, num2, ref text, ref num3, 0, 0, ref text2, ref lpcbData) != ERROR_NO_MORE_ITEMS)
+                    while (RegEnumValue(phkResult, num2, ref text, ref num3, IntPtr.Zero, IntPtr.Zero, ref text2, ref lpcbData) != ERROR_NO_MORE_ITEMS)
                     {
                         // Only values whose name contains "VCP" or "Serial" are kept.
                         if (lpcbData > 0 && (text.Contains("VCP") || text.Contains("Serial")))
@@ -56,9 +58,10 @@ namespace NorlaTro
                             availablePorts.Add(text2.Substring(0, lpcbData));
                         }
                         num2++;
-                        // The call overwrites the size arguments, so they are reset before the
-                        // next index.
+                        // The call overwrites the buffers and their sizes, so both are reset before
+                        // the next index.
                         text = "".PadRight(MAX_PATH, ' ');
+                        text2 = "".PadRight(MAX_PATH, ' ');
                         num3 = MAX_PATH;
                         lpcbData = MAX_PATH;
                     }

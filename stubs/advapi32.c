@@ -3,15 +3,17 @@
  * RegOpenKeyA, RegEnumValueA and RegCloseKey. It reads a key's values from Mono's own registry
  * store, $MONO_REGISTRY_PATH/LocalMachine/<key path in lower case>/values.xml, the store that
  * Microsoft.Win32.Registry reads under Mono, so both see one serial map. Only HKEY_LOCAL_MACHINE
- * and string values are served. Built with gcc into libadvapi32.so, found through
- * LD_LIBRARY_PATH.
+ * and string values are served. Handles are pointer-sized, as in the Windows headers. Built with
+ * gcc into libadvapi32.so, found through LD_LIBRARY_PATH.
  */
 #include <ctype.h>
+#include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
-#define HKEY_LOCAL_MACHINE 0x80000002u
+/* A 32-bit value sign-extended to a pointer, as windows.h defines it. */
+#define HKEY_LOCAL_MACHINE ((void *)(intptr_t)(int32_t)0x80000002u)
 #define ERROR_SUCCESS 0
 #define ERROR_FILE_NOT_FOUND 2
 #define ERROR_INVALID_HANDLE 6
@@ -70,7 +72,7 @@ static void load(struct key *k, const char *file)
     free(text);
 }
 
-int RegOpenKeyA(unsigned int hKey, const char *lpSubKey, int *phkResult)
+int RegOpenKeyA(void *hKey, const char *lpSubKey, void **phkResult)
 {
     const char *store = getenv("MONO_REGISTRY_PATH");
     if (hKey != HKEY_LOCAL_MACHINE || store == NULL)
@@ -87,22 +89,31 @@ int RegOpenKeyA(unsigned int hKey, const char *lpSubKey, int *phkResult)
             keys[i].used = 1;
             keys[i].count = 0;
             load(&keys[i], file);
-            *phkResult = i + 1;
+            *phkResult = (void *)(intptr_t)(i + 1);
             return ERROR_SUCCESS;
         }
     }
     return ERROR_INVALID_HANDLE;
 }
 
+/* The key that a handle names, or NULL. */
+static struct key *find(void *hKey)
+{
+    intptr_t h = (intptr_t)hKey;
+    if (h < 1 || h > MAX_KEYS || !keys[h - 1].used)
+        return NULL;
+    return &keys[h - 1];
+}
+
 /* Names come back without their terminator in the count; string data with it, as on Windows. */
-int RegEnumValueA(int hKey, int dwIndex, char *lpValueName, int *lpcbValueName, int lpReserved,
-                  int lpType, char *lpData, int *lpcbData)
+int RegEnumValueA(void *hKey, int dwIndex, char *lpValueName, int *lpcbValueName,
+                  unsigned int *lpReserved, unsigned int *lpType, char *lpData, int *lpcbData)
 {
     (void)lpReserved;
     (void)lpType;
-    if (hKey < 1 || hKey > MAX_KEYS || !keys[hKey - 1].used)
+    struct key *k = find(hKey);
+    if (k == NULL)
         return ERROR_INVALID_HANDLE;
-    struct key *k = &keys[hKey - 1];
     if (dwIndex < 0 || dwIndex >= k->count)
         return ERROR_NO_MORE_ITEMS;
 
@@ -117,11 +128,11 @@ int RegEnumValueA(int hKey, int dwIndex, char *lpValueName, int *lpcbValueName, 
     return ERROR_SUCCESS;
 }
 
-int RegCloseKey(int hKey)
+int RegCloseKey(void *hKey)
 {
-    if (hKey < 1 || hKey > MAX_KEYS || !keys[hKey - 1].used)
+    struct key *k = find(hKey);
+    if (k == NULL)
         return ERROR_INVALID_HANDLE;
-    struct key *k = &keys[hKey - 1];
     for (int i = 0; i < k->count; i++) {
         free(k->names[i]);
         free(k->data[i]);
