@@ -246,6 +246,10 @@ namespace NorlaTro
                     }
                 }
 
+                // Without the open port, the version or the serial number the reader is not
+                // reported as connected.
+                res = flag;
+
                 if (flag)
                 {
                     flag = Program.mainform.get_displayformat(ref Program.display_format);

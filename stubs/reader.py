@@ -50,7 +50,8 @@ class Reader:
         if cmd == "AUTH":
             return ["OK"]
         if cmd in ("VER", "RFVER", "BTVER", "SN", "DISPFMT"):
-            return [self.info.get(cmd, "")]
+            # A query that its data file gives no line for goes unanswered.
+            return [self.info[cmd]] if cmd in self.info else []
         if cmd in ("DATE", "TIME"):
             try:
                 datetime.datetime.strptime(arg, "%Y/%m/%d" if cmd == "DATE" else "%H:%M:%S")

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 using static NorlaTro.Tests.App;
 
@@ -18,6 +19,23 @@ namespace NorlaTro.Tests
                 Assert.Equal("100200300", Program.serial_number);
                 Assert.Contains("Baudrate=115200", File.ReadAllText(app.ini_path));
                 Assert.True(enabled(main, "BTN_DOWNLOAD"));
+            }
+        }
+
+        [Fact]
+        public void a_reader_that_answers_the_probe_but_not_its_serial_number_is_not_reported_connected()
+        {
+            string data = Path.GetTempFileName();
+            File.WriteAllLines(data, File.ReadAllLines(Path.Combine(Root, "stubs", "reader.txt")).Where(l => !l.StartsWith("SN ")));
+            using (App app = new App().with_reader(115200, "cable", data))
+            {
+                app.start();
+                SP_Conn conn = form<SP_Conn>();
+                wait_until(() => text(conn, "RTB_TIP").Contains("No Readers found"));
+                Assert.Contains("get reader serial number...fail", text(conn, "RTB_LOG"));
+                click(conn, "BTN_OFFLINE");
+                wait_until(() => !conn.Visible);
+                Assert.Equal("Offline", text(Program.mainform, "LB_CONN"));
             }
         }
 
