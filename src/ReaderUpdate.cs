@@ -322,8 +322,6 @@ namespace NorlaTro
                 msg.ShowDialog();
                 return;
             }
-            // This flag tells download_fun to install once every file has downloaded.
-            auto_install = true;
             // Get download path
             FolderBrowserDialog folder = new FolderBrowserDialog();
             folder.Description = "Select folder to save";
@@ -356,6 +354,9 @@ namespace NorlaTro
 
                 return;
             }
+            // This flag tells download_fun to install once every file has downloaded. It is set
+            // only once a folder is chosen, so a cancelled install leaves download only as it was.
+            auto_install = true;
             Thread thread = new Thread(new ParameterizedThreadStart(download_fun));
             thread.IsBackground = true;
             thread.Start(selected_firmwares);

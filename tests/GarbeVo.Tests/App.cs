@@ -152,9 +152,9 @@ namespace NorlaTro.Tests
 
         /// <summary>
         /// Mono's file and folder dialogs are forms too: the file name goes into the editable
-        /// combo box, and the dialog's accept button is clicked.
+        /// combo box, and the dialog's accept button, or Cancel, is clicked.
         /// </summary>
-        public static void choose_file(string file_name)
+        public static void choose_file(string file_name, bool cancel = false)
         {
             Form dialog = form<Form>(f => f.GetType().Name == "DialogForm");
             on(dialog, () =>
@@ -163,7 +163,7 @@ namespace NorlaTro.Tests
                 {
                     all<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file_name;
                 }
-                all<Button>(dialog).First(b => new[] { "Save", "Open", "OK" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+                all<Button>(dialog).First(b => (cancel ? new[] { "Cancel" } : new[] { "Save", "Open", "OK" }).Contains(b.Text.Replace("&", ""))).PerformClick();
                 return true;
             });
         }

@@ -69,6 +69,10 @@ namespace NorlaTro.Tests
                 Assert.Equal(new[] { "Mainboard:G100_R00A09V06.enc", "RF:RF100_R01A03.enc", "Bluetooth:YH_M1-V0203.bin" }, offered(update));
 
                 check(update, 0, 2);
+                // An install whose folder choice is cancelled leaves download only as it was.
+                click(update, "BTN_DL_INSTALL");
+                choose_file(null, true);
+                answer("Select the folder to save firmwares first");
                 click(update, "BTN_DL_ONLY");
                 choose_file(null);
                 answer("download successfully");
