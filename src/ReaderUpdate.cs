@@ -20,12 +20,9 @@ namespace NorlaTro
         {
             InitializeComponent();
 
-            // With no control box the dialog closes only through BTN_DL_LATER or the this.Close()
+            // With no control box the dialog closes only through BTN_DL_LATER or the dele_close()
             // calls in the worker methods.
             this.ControlBox = false;
-            // fun_check and download_fun run on worker threads and set labels, buttons and the
-            // list directly. This turns off the check that would otherwise throw on those writes.
-            CheckForIllegalCrossThreadCalls = false;
         }
 
         private void ReaderUpdate_Load(object sender, EventArgs e)
@@ -68,7 +65,7 @@ namespace NorlaTro
             {
                 var msg = new NewMessageBox("Failed to read the reader firmware version", "Warning", false);
                 msg.ShowDialog();
-                this.Close();
+                dele_close();
                 return;
             }
             // Main firmware older than these versions gets "No update available" without asking
@@ -77,11 +74,14 @@ namespace NorlaTro
             if ((Program.software_version.StartsWith("G100") && string.Compare(Program.software_version, "G100_R00A09V04") < 0) ||
                (Program.software_version.StartsWith("M150") && string.Compare(Program.software_version, "M150_R10A03V03") < 0))
             {
-                LB_TIP.Text = "No update available";
-                this.BTN_DL_LATER.Text = "Exit";
-                this.BTN_DL_LATER.Size = new Size(80, 24);
-                this.BTN_DL_LATER.Location = new Point(385, 179);
-                this.BTN_DL_LATER.Visible = true;
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    LB_TIP.Text = "No update available";
+                    this.BTN_DL_LATER.Text = "Exit";
+                    this.BTN_DL_LATER.Size = new Size(80, 24);
+                    this.BTN_DL_LATER.Location = new Point(385, 179);
+                    this.BTN_DL_LATER.Visible = true;
+                }));
 
                 return;
             }
@@ -126,7 +126,7 @@ namespace NorlaTro
                         uself.Add(UPDATE_TYPE.MAINBOARD, version_list[0]);
                         // The "Mainboard:", "RF:" and "Bluetooth:" prefixes are parsed again in
                         // download_fun, so they must match the texts tested there.
-                        CHECKLB_TIPS.Items.Add(string.Format("Mainboard:{0}", version_list[0]));
+                        dele_additem(string.Format("Mainboard:{0}", version_list[0]));
                     }
                 }
             }
@@ -163,7 +163,7 @@ namespace NorlaTro
                         if (string.Compare(version_list[0], Program.rf_software_version + ".enc") > 0)
                         {
                             uself.Add(UPDATE_TYPE.RF, version_list[0]);
-                            CHECKLB_TIPS.Items.Add(string.Format("RF:{0}", version_list[0]));
+                            dele_additem(string.Format("RF:{0}", version_list[0]));
                         }
                     }
                 }
@@ -204,7 +204,7 @@ namespace NorlaTro
                         if (string.Compare(version_list[0].Substring(index_j, index_k - index_j), Program.bt_software_version) > 0)
                         {
                             uself.Add(UPDATE_TYPE.BT, version_list[0]);
-                            CHECKLB_TIPS.Items.Add(string.Format("Bluetooth:{0}", version_list[0]));
+                            dele_additem(string.Format("Bluetooth:{0}", version_list[0]));
                         }
                     }
                 }
@@ -213,17 +213,23 @@ namespace NorlaTro
             // Without any update, only a relabelled Exit button is shown.
             if (uself.Count > 0)
             {
-                LB_TIP.Text = "The following firmware update(s) are available:";
-                CHECKLB_TIPS.Visible = true;
-                this.BTN_DL_LATER.Visible = this.BTN_DL_ONLY.Visible = this.BTN_DL_INSTALL.Visible = true;
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    LB_TIP.Text = "The following firmware update(s) are available:";
+                    CHECKLB_TIPS.Visible = true;
+                    this.BTN_DL_LATER.Visible = this.BTN_DL_ONLY.Visible = this.BTN_DL_INSTALL.Visible = true;
+                }));
             }
             else
             {
-                LB_TIP.Text = "No update available";
-                this.BTN_DL_LATER.Text = "Exit";
-                this.BTN_DL_LATER.Size = new Size(80, 24);
-                this.BTN_DL_LATER.Location = new Point(385, 179);
-                this.BTN_DL_LATER.Visible = true;
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    LB_TIP.Text = "No update available";
+                    this.BTN_DL_LATER.Text = "Exit";
+                    this.BTN_DL_LATER.Size = new Size(80, 24);
+                    this.BTN_DL_LATER.Location = new Point(385, 179);
+                    this.BTN_DL_LATER.Visible = true;
+                }));
             }
         }
 
@@ -373,8 +379,11 @@ namespace NorlaTro
             // click handlers never pass one.
             bool ret = false;
             // Controls are disabled so a second download cannot start while this one runs.
-            this.BTN_DL_LATER.Enabled = this.BTN_DL_ONLY.Enabled = this.BTN_DL_INSTALL.Enabled = false;
-            CHECKLB_TIPS.Enabled = false;
+            this.BeginInvoke(new MethodInvoker(() =>
+            {
+                this.BTN_DL_LATER.Enabled = this.BTN_DL_ONLY.Enabled = this.BTN_DL_INSTALL.Enabled = false;
+                CHECKLB_TIPS.Enabled = false;
+            }));
             //ENG: download all firmwares first
             foreach (var firmware in firmwares)
             {
@@ -382,17 +391,17 @@ namespace NorlaTro
                 var file_name = firmware.Substring(firmware.IndexOf(":") + 1);
                 if (firmware.StartsWith("Mainboard:"))
                 {
-                    LB_TIP.Text = "Downloading Mainboard Firmware, please wait...";
+                    dele_settip("Downloading Mainboard Firmware, please wait...");
                     ret = Program.mainform.get_website_file(UPDATE_TYPE.MAINBOARD, file_name, save_path);
                 }
                 else if (firmware.StartsWith("RF:"))
                 {
-                    LB_TIP.Text = "Downloading RF Firmware, please wait...";
+                    dele_settip("Downloading RF Firmware, please wait...");
                     ret = Program.mainform.get_website_file(UPDATE_TYPE.RF, file_name, save_path);
                 }
                 else if (firmware.StartsWith("Bluetooth:"))
                 {
-                    LB_TIP.Text = "Downloading Bluetooth Firmware, please wait...";
+                    dele_settip("Downloading Bluetooth Firmware, please wait...");
                     ret = Program.mainform.get_website_file(UPDATE_TYPE.BT, file_name, save_path);
                 }
 
@@ -412,15 +421,15 @@ namespace NorlaTro
                         var type = firmware.Substring(0, firmware.IndexOf(":"));
                         if (type.Equals("Mainboard"))
                         {
-                            LB_TIP.Text = "Updating Mainboard Firmware, please wait...";
+                            dele_settip("Updating Mainboard Firmware, please wait...");
                         }
                         else if (type.Equals("RF"))
                         {
-                            LB_TIP.Text = "Updating RF Firmware, please wait...";
+                            dele_settip("Updating RF Firmware, please wait...");
                         }
                         else if (type.Equals("Bluetooth"))
                         {
-                            LB_TIP.Text = "Updating Bluetooth Firmware, please wait...";
+                            dele_settip("Updating Bluetooth Firmware, please wait...");
                         }
                         var file_name = firmware.Substring(firmware.IndexOf(":") + 1);
                         // The main form's own update button performs the install. Its result is
@@ -483,7 +492,35 @@ namespace NorlaTro
 
             }
             // The dialog closes after every outcome, whether success, failure or download only.
-            this.Close();
+            dele_close();
+        }
+
+        /// <summary>
+        /// fun_check and download_fun run on worker threads, so their updates of labels, buttons
+        /// and the list are queued on the UI thread, in the order made.
+        /// </summary>
+        private void dele_settip(string str)
+        {
+            LB_TIP.BeginInvoke(new MethodInvoker(() =>
+            {
+                LB_TIP.Text = str;
+            }));
+        }
+
+        private void dele_additem(string str)
+        {
+            CHECKLB_TIPS.BeginInvoke(new MethodInvoker(() =>
+            {
+                CHECKLB_TIPS.Items.Add(str);
+            }));
+        }
+
+        private void dele_close()
+        {
+            this.BeginInvoke(new MethodInvoker(() =>
+            {
+                this.Close();
+            }));
         }
     }
 }
