@@ -22,47 +22,45 @@ namespace NorlaTro
         /// </summary>
         public static string[] GetSerialPortNames()
         {
-            string[] GetSerialPortNames = null;
-
             List<String> availablePorts = new List<string>();
 
             // Handles are pointer-sized; IntPtr(int) sign-extends HKEY_LOCAL_MACHINE as Windows
             // defines it.
             IntPtr hKey = new IntPtr(-2147483646);
             IntPtr phkResult = new IntPtr(-1);
-            int num = RegOpenKey(hKey, "Hardware\\DEVICEMAP\\SERIALCOMM", ref phkResult);
+            int openResult = RegOpenKey(hKey, "Hardware\\DEVICEMAP\\SERIALCOMM", ref phkResult);
             try
             {
-                if (num == 0)
+                if (openResult == 0)
                 {
-                    int num2 = 0;
+                    int dwIndex = 0;
                     const int MAX_PATH = 0xff;
                     const int ERROR_NO_MORE_ITEMS = 259;
                     // RegEnumValueA writes into these strings, so they are pre-sized to MAX_PATH
                     // characters and that capacity is passed as the size.
-                    string text = "".PadRight(MAX_PATH, ' ');
-                    int num3 = MAX_PATH;
+                    string lpValueName = "".PadRight(MAX_PATH, ' ');
+                    int lpcbValueName = MAX_PATH;
                     int lpcbData = MAX_PATH;
-                    string text2 = "".PadRight(MAX_PATH, ' ');
-                    while (RegEnumValue(phkResult, num2, ref text, ref num3, IntPtr.Zero, IntPtr.Zero, ref text2, ref lpcbData) != ERROR_NO_MORE_ITEMS)
+                    string lpData = "".PadRight(MAX_PATH, ' ');
+                    while (RegEnumValue(phkResult, dwIndex, ref lpValueName, ref lpcbValueName, IntPtr.Zero, IntPtr.Zero, ref lpData, ref lpcbData) != ERROR_NO_MORE_ITEMS)
                     {
                         // Only values whose name contains "VCP" or "Serial" are kept.
-                        if (lpcbData > 0 && (text.Contains("VCP") || text.Contains("Serial")))
+                        if (lpcbData > 0 && (lpValueName.Contains("VCP") || lpValueName.Contains("Serial")))
                         {
                             // The data size can include the terminator. For example, "COM3" plus
                             // NUL gives 5, which is trimmed to 4.
-                            if (text2[lpcbData - 1] == '\0')
+                            if (lpData[lpcbData - 1] == '\0')
                             {
                                 lpcbData--;
                             }
-                            availablePorts.Add(text2.Substring(0, lpcbData));
+                            availablePorts.Add(lpData.Substring(0, lpcbData));
                         }
-                        num2++;
+                        dwIndex++;
                         // The call overwrites the buffers and their sizes, so both are reset before
                         // the next index.
-                        text = "".PadRight(MAX_PATH, ' ');
-                        text2 = "".PadRight(MAX_PATH, ' ');
-                        num3 = MAX_PATH;
+                        lpValueName = "".PadRight(MAX_PATH, ' ');
+                        lpData = "".PadRight(MAX_PATH, ' ');
+                        lpcbValueName = MAX_PATH;
                         lpcbData = MAX_PATH;
                     }
                 }
@@ -73,7 +71,7 @@ namespace NorlaTro
             finally
             {
                 // The key is closed only when RegOpenKey succeeded.
-                if (num == 0)
+                if (openResult == 0)
                 {
                     RegCloseKey(phkResult);
                 }
@@ -81,14 +79,12 @@ namespace NorlaTro
 
             if (availablePorts.Count == 0)
             {
-                GetSerialPortNames = new string[0];
+                return new string[0];
             }
             else
             {
-                GetSerialPortNames = availablePorts.ToArray();
+                return availablePorts.ToArray();
             }
-
-            return GetSerialPortNames;
         }
 
     }
