@@ -12,7 +12,7 @@ namespace NorlaTro
 {
     public partial class ReaderUpdate : Form
     {
-        //ENG: HasAuto-Install Firmware upgrade Function
+        // Has Auto-Install Firmware upgrade Function
         private bool auto_install = false;
  
         private string save_path = string.Empty;
@@ -51,8 +51,8 @@ namespace NorlaTro
         /// </summary>
         private void fun_check()
         {
-            //ENG: 1. Identify if the current version need upgrade
-            //ENG: 2. Sync the local file info with web server file
+            // 1. Identify if the current version need upgrade
+            // 2. Sync the local file info with web server file
             bool ret = true;
             if (ret)
                 ret = Program.mainform.get_sw(ref Program.software_version);
@@ -116,7 +116,7 @@ namespace NorlaTro
                     // while the version fields have fixed width.
                     version_list.Sort();
                     version_list.Reverse();
-                    /*ENG: String comparison method 1 */
+                    /* String comparison */
                     Trace.WriteLine("server:" + version_list[0]);
                     Trace.WriteLine("local:" + Program.software_version);
                     // Server names end in ".enc", so ".enc" is added to the local version to
@@ -157,7 +157,7 @@ namespace NorlaTro
                         version_list.Reverse();
 
 
-                        /*ENG: String comparison method 1 */
+                        /* String comparison */
                         Trace.WriteLine("server:" + version_list[0]);
                         Trace.WriteLine("local:" + Program.rf_software_version);
                         if (string.Compare(version_list[0], Program.rf_software_version + ".enc") > 0)
@@ -193,7 +193,7 @@ namespace NorlaTro
                     {
                         version_list.Sort();
                         version_list.Reverse();
-                        /*ENG: String comparison method 1 */
+                        /* String comparison */
                         Trace.WriteLine("server:" + version_list[0]);
                         Trace.WriteLine("local:" + Program.bt_software_version);
                         // The version is the text between the first '-' and ".bin". For example
@@ -307,7 +307,7 @@ namespace NorlaTro
         /// </summary>
         private void BTN_DL_INSTALL_Click(object sender, EventArgs e)
         {
-            //ENG: Add if the port is connected
+            // Add if the port is connected
             if (!(Program.mainform.sp.IsOpen))
             {
                 var msg = new NewMessageBox("Serial port is not connected, firmware cannot be upgraded", "Warning", false);
@@ -384,7 +384,7 @@ namespace NorlaTro
                 this.BTN_DL_LATER.Enabled = this.BTN_DL_ONLY.Enabled = this.BTN_DL_INSTALL.Enabled = false;
                 CHECKLB_TIPS.Enabled = false;
             }));
-            //ENG: download all firmwares first
+            // download all firmwares first
             foreach (var firmware in firmwares)
             {
                 // The file name is everything after the first ':' of the list entry.
@@ -414,7 +414,7 @@ namespace NorlaTro
                 // The flag is cleared before installing, so a later run defaults to download only.
                 if (auto_install)
                 {
-                    // ENG: Install all firmwares only when download success
+                    // Install all firmwares only when download success
                     auto_install = false;
                     foreach (var firmware in firmwares)
                     {
@@ -449,7 +449,7 @@ namespace NorlaTro
                             break;
                         }
 
-                        /*ENG: Need to ensure auth is run again if the firmware was updated*/
+                        /* Need to ensure auth is run again if the firmware was updated*/
                         if (type.Equals("Mainboard"))
                         {
                             // After a mainboard update, auth_test is retried until it passes.
@@ -479,7 +479,7 @@ namespace NorlaTro
                 }
                 else
                 {
-                    // ENG: Download alone
+                    // Download alone
                     var msg = new NewMessageBox("Selected firmware(s) download successfully", "Message", true);
                     msg.ShowDialog();
                 }
