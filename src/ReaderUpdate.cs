@@ -87,7 +87,7 @@ namespace NorlaTro
             }
             // Each update type can be added at most once, and only a non-empty map shows the
             // download buttons.
-            Dictionary<UPDATE_TYPE, string> uself = new Dictionary<UPDATE_TYPE, string>();
+            Dictionary<UPDATE_TYPE, string> updates = new Dictionary<UPDATE_TYPE, string>();
             List<string> version_list = new List<string>();
             ret = Program.mainform.get_website_filenames(Program.software_version, UPDATE_TYPE.MAINBOARD, ref version_list);
             if (ret)
@@ -98,10 +98,10 @@ namespace NorlaTro
                     // The model prefix is the text before the first underscore. For example
                     // "G100_R00A09V04" gives "G100", so only server files for the same model are
                     // kept.
-                    var symbiol = Program.software_version.Substring(0, Program.software_version.IndexOf("_"));
+                    var model = Program.software_version.Substring(0, Program.software_version.IndexOf("_"));
                     foreach (var version in version_list)
                     {
-                        if (version.StartsWith(symbiol))
+                        if (version.StartsWith(model))
                         {
                             lst.Add(version);
                         }
@@ -123,7 +123,7 @@ namespace NorlaTro
                     // compare like with like. An equal name gives 0 and is not offered.
                     if (string.Compare(version_list[0], Program.software_version + ".enc") > 0)
                     {
-                        uself.Add(UPDATE_TYPE.MAINBOARD, version_list[0]);
+                        updates.Add(UPDATE_TYPE.MAINBOARD, version_list[0]);
                         // The "Mainboard:", "RF:" and "Bluetooth:" prefixes are parsed again in
                         // download_fun, so they must match the texts tested there.
                         dele_additem(string.Format("Mainboard:{0}", version_list[0]));
@@ -139,10 +139,10 @@ namespace NorlaTro
                     List<string> lst = new List<string>();
                     if (version_list.Count > 0)
                     {
-                        var symbiol = Program.rf_software_version.Substring(0, Program.rf_software_version.IndexOf("_"));
+                        var model = Program.rf_software_version.Substring(0, Program.rf_software_version.IndexOf("_"));
                         foreach (var version in version_list)
                         {
-                            if (version.StartsWith(symbiol))
+                            if (version.StartsWith(model))
                             {
                                 lst.Add(version);
                             }
@@ -162,7 +162,7 @@ namespace NorlaTro
                         Trace.WriteLine("local:" + Program.rf_software_version);
                         if (string.Compare(version_list[0], Program.rf_software_version + ".enc") > 0)
                         {
-                            uself.Add(UPDATE_TYPE.RF, version_list[0]);
+                            updates.Add(UPDATE_TYPE.RF, version_list[0]);
                             dele_additem(string.Format("RF:{0}", version_list[0]));
                         }
                     }
@@ -199,11 +199,11 @@ namespace NorlaTro
                         // The version is the text between the first '-' and ".bin". For example
                         // "YH_M1-V0203.bin" gives "V0203", which is compared with the plain local
                         // Bluetooth version.
-                        int index_j = version_list[0].IndexOf("-") + 1;
-                        int index_k = version_list[0].IndexOf(".bin");
-                        if (string.Compare(version_list[0].Substring(index_j, index_k - index_j), Program.bt_software_version) > 0)
+                        int version_start = version_list[0].IndexOf("-") + 1;
+                        int version_end = version_list[0].IndexOf(".bin");
+                        if (string.Compare(version_list[0].Substring(version_start, version_end - version_start), Program.bt_software_version) > 0)
                         {
-                            uself.Add(UPDATE_TYPE.BT, version_list[0]);
+                            updates.Add(UPDATE_TYPE.BT, version_list[0]);
                             dele_additem(string.Format("Bluetooth:{0}", version_list[0]));
                         }
                     }
@@ -211,7 +211,7 @@ namespace NorlaTro
             }
 
             // Without any update, only a relabelled Exit button is shown.
-            if (uself.Count > 0)
+            if (updates.Count > 0)
             {
                 this.BeginInvoke(new MethodInvoker(() =>
                 {
