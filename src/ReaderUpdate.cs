@@ -433,10 +433,10 @@ namespace NorlaTro
                         }
                         var file_name = firmware.Substring(firmware.IndexOf(":") + 1);
                         // The main form's own update button performs the install. Its result is
-                        // then polled every second until upgrade_result is no longer 0.
+                        // then polled every second until upgrade_result is no longer NONE.
                         Program.mainform.upgrade_prepare(save_path + "\\" + file_name);
                         Program.mainform.BTN_UPDATE_READER.PerformClick();
-                        while ((int)Program.mainform.upgrade_result == 0)
+                        while (Program.mainform.upgrade_result == UPGRADE_RESULT.NONE)
                             Thread.Sleep(1000);
 
                         // Any result other than FAIL counts as success. The first failure stops
