@@ -135,7 +135,7 @@ namespace NorlaTro
         {
             init_control();
 
-            Thread scan_thread = new Thread(new ParameterizedThreadStart(fun));
+            Thread scan_thread = new Thread(new ParameterizedThreadStart(scan_fun));
             scan_thread.IsBackground = true;
             scan_thread.Start(com);
         }
@@ -143,7 +143,7 @@ namespace NorlaTro
         /// <summary>
         /// Runs off the UI thread, so every control update goes through the dele_ helpers.
         /// </summary>
-        private void fun(object com)
+        private void scan_fun(object com)
         {
             bool res = false;
 
@@ -434,11 +434,11 @@ namespace NorlaTro
             }));
         }
 
-        private void dele_setokenable(string context)
+        private void dele_setokenable(string text)
         {
             BTN_OFFLINE.BeginInvoke(new MethodInvoker(() =>
             {
-                BTN_OFFLINE.Text = context;
+                BTN_OFFLINE.Text = text;
                 BTN_OFFLINE.Enabled = true;
             }));
         }
