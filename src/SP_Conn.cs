@@ -186,16 +186,16 @@ namespace NorlaTro
 
                 // Each query below runs only while every earlier one succeeded. The first failure
                 // skips the rest.
-                bool flag = Program.mainform.sp_open();
-                if (!flag)
+                bool succeeded = Program.mainform.sp_open();
+                if (!succeeded)
                 {
                     dele_addlog("open com...fail\n");
                 }
 
-                if (flag)
+                if (succeeded)
                 {
-                    flag = Program.mainform.get_sw(ref Program.software_version);
-                    if (flag)
+                    succeeded = Program.mainform.get_sw(ref Program.software_version);
+                    if (succeeded)
                     {
                         dele_addlog("get reader version...OK\n");
                     }
@@ -204,7 +204,7 @@ namespace NorlaTro
                         dele_addlog("get reader version...fail\n");
                     }
 
-                    if(flag)
+                    if(succeeded)
                     {
                         // If no prefix matches, device_type is left unchanged. The rf version
                         // query then runs only while it is still NONE.
@@ -220,10 +220,10 @@ namespace NorlaTro
 
                 }
 
-                if (flag && Program.device_type == DEVICE_TYPE.NONE)
+                if (succeeded && Program.device_type == DEVICE_TYPE.NONE)
                 {
-                    flag = Program.mainform.get_rfsw(ref Program.rf_software_version);
-                    if (flag)
+                    succeeded = Program.mainform.get_rfsw(ref Program.rf_software_version);
+                    if (succeeded)
                     {
                         dele_addlog("get rf version...OK\n");
                     }
@@ -233,10 +233,10 @@ namespace NorlaTro
                     }
                 }
 
-                if (flag)
+                if (succeeded)
                 {
-                    flag = Program.mainform.get_sn(ref Program.serial_number);
-                    if (flag)
+                    succeeded = Program.mainform.get_sn(ref Program.serial_number);
+                    if (succeeded)
                     {
                         dele_addlog("get reader serial number...OK\n");
                     }
@@ -248,12 +248,12 @@ namespace NorlaTro
 
                 // Without the open port, the version or the serial number the reader is not
                 // reported as connected.
-                res = flag;
+                res = succeeded;
 
-                if (flag)
+                if (succeeded)
                 {
-                    flag = Program.mainform.get_displayformat(ref Program.display_format);
-                    if (flag)
+                    succeeded = Program.mainform.get_displayformat(ref Program.display_format);
+                    if (succeeded)
                     {
                         dele_addlog("get ID display format...OK\n");
                     }
@@ -263,12 +263,12 @@ namespace NorlaTro
                     }
                 }
 
-                if (flag)
+                if (succeeded)
                 {
                     // A false result is logged as disabled, but it still stops set_time from
                     // running.
-                    flag = Program.mainform.set_date();
-                    if (flag)
+                    succeeded = Program.mainform.set_date();
+                    if (succeeded)
                     {
                         dele_addlog("set date...OK\n");
                     }
@@ -278,10 +278,10 @@ namespace NorlaTro
                     }
                 }
 
-                if (flag)
+                if (succeeded)
                 {
-                    flag = Program.mainform.set_time();
-                    if (flag)
+                    succeeded = Program.mainform.set_time();
+                    if (succeeded)
                     {
                         dele_addlog("set time...OK\n");
                     }
