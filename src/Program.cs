@@ -140,7 +140,7 @@ namespace NorlaTro
         /// <summary>
         /// which client is logined
         /// </summary>
-        public static string accout_type = "Producer";
+        public static string account_type = "Producer";
 
         public static string user_name = string.Empty;
 
