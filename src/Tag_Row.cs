@@ -31,11 +31,11 @@ namespace NorlaTro
             // throws here.
             this.Tag_NO = dgvr.Cells[9].Value.ToString();
 
-            string test = dgvr.Cells[4].Value.ToString();
+            string date_time = dgvr.Cells[4].Value.ToString();
             // A two-character part before the first "/" marks day-first dates, otherwise
             // year-first; a date with no "/" throws. For example, "05/03/2024 10:20:30" becomes
             // "20240305102030".
-            if (test.Substring(0, test.IndexOf("/")).Length == 2)
+            if (date_time.Substring(0, date_time.IndexOf("/")).Length == 2)
             {
                 this.Date_Time = DateTime.ParseExact(dgvr.Cells[4].Value.ToString(), "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture).ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             }
