@@ -74,14 +74,7 @@ namespace NorlaTro
             if ((Program.software_version.StartsWith("G100") && string.Compare(Program.software_version, "G100_R00A09V04") < 0) ||
                (Program.software_version.StartsWith("M150") && string.Compare(Program.software_version, "M150_R10A03V03") < 0))
             {
-                this.BeginInvoke(new MethodInvoker(() =>
-                {
-                    LB_TIP.Text = "No update available";
-                    this.BTN_DL_LATER.Text = "Exit";
-                    this.BTN_DL_LATER.Size = new Size(80, 24);
-                    this.BTN_DL_LATER.Location = new Point(385, 179);
-                    this.BTN_DL_LATER.Visible = true;
-                }));
+                dele_noupdate();
 
                 return;
             }
@@ -222,14 +215,7 @@ namespace NorlaTro
             }
             else
             {
-                this.BeginInvoke(new MethodInvoker(() =>
-                {
-                    LB_TIP.Text = "No update available";
-                    this.BTN_DL_LATER.Text = "Exit";
-                    this.BTN_DL_LATER.Size = new Size(80, 24);
-                    this.BTN_DL_LATER.Location = new Point(385, 179);
-                    this.BTN_DL_LATER.Visible = true;
-                }));
+                dele_noupdate();
             }
         }
 
@@ -512,6 +498,18 @@ namespace NorlaTro
             CHECKLB_TIPS.BeginInvoke(new MethodInvoker(() =>
             {
                 CHECKLB_TIPS.Items.Add(str);
+            }));
+        }
+
+        private void dele_noupdate()
+        {
+            this.BeginInvoke(new MethodInvoker(() =>
+            {
+                LB_TIP.Text = "No update available";
+                this.BTN_DL_LATER.Text = "Exit";
+                this.BTN_DL_LATER.Size = new Size(80, 24);
+                this.BTN_DL_LATER.Location = new Point(385, 179);
+                this.BTN_DL_LATER.Visible = true;
             }));
         }
 
